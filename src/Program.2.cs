@@ -11,7 +11,7 @@ namespace FED
             Type[] typesInThisAssembly = System.Reflection.Assembly.GetExecutingAssembly().GetTypes();
             foreach (Type type in typesInThisAssembly)
             {
-                if (type.BaseType.GUID == typeToSearch.GUID)
+                if (type.BaseType == typeToSearch)
                 {
                     try
                     {
@@ -29,7 +29,7 @@ namespace FED
             Type[] typesInThisAssembly = System.Reflection.Assembly.GetExecutingAssembly().GetTypes();
             foreach (Type type in typesInThisAssembly)
             {
-                if (type.BaseType.GUID == typeToSearch.GUID)
+                if (type.BaseType == typeToSearch)
                 {
                     try
                     {
