@@ -19,10 +19,9 @@ namespace FED.Transformations.Middle
 
         public override byte[] DoInverse(double[] data)
         {
-            double max = (double)Math.Max(data.Max(), Math.Abs(data.Min()));
+            double max = Math.Max(data.Max(), Math.Abs(data.Min()));
             double mult = 255.0 / max;
-            byte[] temp = new byte[data.Length];
-            temp = ArrayOperator.Convert(ArrayOperator.ForAll(data, i => mult * Math.Abs(i)));
+            byte[] temp = ArrayOperator.Convert(ArrayOperator.ForAll(data, i => mult * Math.Abs(i)));
             return temp;
         }
     }

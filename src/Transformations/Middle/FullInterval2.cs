@@ -19,15 +19,14 @@ namespace FED.Transformations.Middle
 
         public override byte[] DoInverse(double[] data)
         {
-            double max = (double)data.Max();
+            double max = data.Max();
             double mult = max * max;
-            max = (double)data.Min();
+            max = data.Min();
             max = max * max;
             mult = Math.Max(mult, max);
             mult = 255.0 / mult;
 
-            byte[] temp = new byte[data.Length];
-            temp = ArrayOperator.Convert(ArrayOperator.ForAll(data,i => mult * i * i));
+            byte[] temp = ArrayOperator.Convert(ArrayOperator.ForAll(data,i => mult * i * i));
             return temp;
         }
 

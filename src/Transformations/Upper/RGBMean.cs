@@ -16,7 +16,7 @@ namespace FED.Transformations.Upper
             double t;
             for (int i = 0; i < R.Length; i++)
             {
-                t = (double)R[i] + (double)G[i] + (double)B[i];
+                t = R[i] + G[i] + B[i];
                 rgbMean[i] = (byte)(t / 3.0);
             }
             return rgbMean;
