@@ -100,8 +100,8 @@ namespace FED
             double[] data;
             int k = 0;
             Color imgPixel;
-            int w = source.Width * source.Height;
-            int arrayLength = w * 3;
+            int size = source.Width * source.Height;
+            int arrayLength = size * 3;
             Bitmap img = new Bitmap(source);
             data = new double[arrayLength];
 
@@ -111,8 +111,8 @@ namespace FED
                 {
                     imgPixel = img.GetPixel(col, row);
                     data[k] = imgPixel.R;
-                    data[k + w] = imgPixel.G;
-                    data[k + 2 * w] = imgPixel.B;
+                    data[k + size] = imgPixel.G;
+                    data[k + 2 * size] = imgPixel.B;
                     k++;
                 }
             }
@@ -126,8 +126,8 @@ namespace FED
             byte[] data;
             int k = 0;
             Color imgPixel;
-            int w = source.Width * source.Height;
-            int arrayLength = w * 3;
+            int size = source.Width * source.Height;
+            int arrayLength = size * 3;
             Bitmap img = new Bitmap(source);
             data = new byte[arrayLength];
 
@@ -137,8 +137,8 @@ namespace FED
                 {
                     imgPixel = img.GetPixel(col, row);
                     data[k] = imgPixel.R;
-                    data[k + w] = imgPixel.G;
-                    data[k + 2 * w] = imgPixel.B;
+                    data[k + size] = imgPixel.G;
+                    data[k + 2 * size] = imgPixel.B;
                     k++;
                 }
             }
@@ -275,7 +275,7 @@ namespace FED
             Cb = new byte[arrayLength];
             Cr = new byte[arrayLength];
             byte r, g, b;
-            Color imgPixel1;
+            Color imgPixel;
             int k = 0;
             Bitmap img = new Bitmap(source);
 
@@ -283,10 +283,10 @@ namespace FED
             {
                 for (int col = 0; col < source.Width; col++)
                 {
-                    imgPixel1 = img.GetPixel(col, row);
-                    r = imgPixel1.R;
-                    g = imgPixel1.G;
-                    b = imgPixel1.B;
+                    imgPixel = img.GetPixel(col, row);
+                    r = imgPixel.R;
+                    g = imgPixel.G;
+                    b = imgPixel.B;
 
                     Y[k] = (byte)((0.299 * r) + (0.587 * g) + (0.114 * b));
                     Cb[k] = (byte)((-0.1687 * r) - (0.3313 * g) + (0.5 * b) + 128);

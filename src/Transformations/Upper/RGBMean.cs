@@ -4,7 +4,7 @@ namespace FED.Transformations.Upper
 {
     public class RGBMean : _Base
     {
-        #region _upper Members
+        #region Upper._Base Members
 
         public override byte[] DoForward(Image image)
         {
